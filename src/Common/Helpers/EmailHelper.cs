@@ -46,7 +46,7 @@ namespace MobiTransfer.Common.Helpers
                 }
             }
 
-            Process.Start(new ProcessStartInfo(url));
+            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
         }
     }
 }

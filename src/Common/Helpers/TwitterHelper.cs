@@ -41,7 +41,7 @@ namespace MobiTransfer.Common.Helpers
                 }
             }
 
-            Process.Start(new ProcessStartInfo(fullURL));
+            Process.Start(new ProcessStartInfo(fullURL) { UseShellExecute = true });
         }
     }
 }
