@@ -18,10 +18,11 @@ namespace MobiTransfer.Common.Helpers
         {
             if (addressee != null && addressee.Contains('?'))
             {
-                CommonException commonException = new CommonException();
-                commonException.ErrorCode = EnumErrorCode.ERROR_INVALID_PARAMETER;
-                commonException.Tag = "addressee不能包含?";
-                throw commonException;
+                throw new CommonException
+                {
+                    ErrorCode = EnumErrorCode.ERROR_INVALID_PARAMETER,
+                    Tag = "addressee不能包含?"
+                };
             }
 
             string url = "mailto:";
